@@ -100,7 +100,7 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Utility
 
                     foreach (DataRow MyDataRow in dt.Rows)
                     {
-                        foreach (Object dataItem in MyDataRow.ItemArray)
+                        foreach (object dataItem in MyDataRow.ItemArray)
                         {
                             string item = "";
                             // DateTime values are written as short dates in the current culture,

@@ -1,4 +1,26 @@
 namespace DOFWindows.DofService {
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.233")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="DofServiceSoap", Namespace="http://tempuri.org/")]
+    public partial class DofService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <remarks>The address is the DofServiceUrl setting of the config file.</remarks>
+        public DofService() {
+            this.Url = System.Configuration.ConfigurationSettings.AppSettings["DofServiceUrl"];
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CheckVersionNumber", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string CheckVersionNumber(string versionNumber) {
+            object[] results = this.Invoke("CheckVersionNumber", new object[] {
+                        versionNumber});
+            return ((string)(results[0]));
+        }
+    }
+    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.233")]
     [System.SerializableAttribute()]
