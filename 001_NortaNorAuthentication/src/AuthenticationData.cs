@@ -141,9 +141,10 @@ namespace NortaNor.Authentication
          requestStream.Write(data, 0, data.Length);
          requestStream.Close();
 			
+         HttpWebResponse httpWebResponse = null;
          try
          {		
-            HttpWebResponse httpWebResponse = httpWebRequest.GetResponse() as HttpWebResponse;
+            httpWebResponse = httpWebRequest.GetResponse() as HttpWebResponse;
 
             // The server signals success with a BC-ERROR header of exactly "*,". Any other value
             // leaves the user with its default values rather than throwing.
@@ -173,11 +174,17 @@ namespace NortaNor.Authentication
             // the user, possibly with only the fields set before the failing conversion.
             authenticatedUser = user;		
          } 
+         finally
+         {
+            // Closing the response frees the connection for the next request to the server.
+            if(httpWebResponse != null)
+               httpWebResponse.Close();
+         }
       }
 
       /// <summary>
-      /// Posts the form and returns once the body is written. The response is not requested or read
-      /// here, so server-side results are not reported to callers.
+      /// Posts the form and closes the response unread, which frees the connection for the next
+      /// request; server-side results are not reported to callers.
       /// </summary>
       private void ASPRequest(string aspPage, string postData)
       {
@@ -190,6 +197,7 @@ namespace NortaNor.Authentication
          Stream requestStream = httpWebRequest.GetRequestStream();
          requestStream.Write(data, 0, data.Length);
          requestStream.Close();
+         httpWebRequest.GetResponse().Close();
       }
    }
 }
