@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DOFWindows.Code;
+using DOFWindows.DOFMasterDetailFroms;
+using NortaNor.Authentication;
+using Xunit;
+
+/// <summary>
+/// DOFWindows' jobs, under Xvfb, against the stand-in server.
+/// </summary>
+public class DOFWindowsTests : Host
+{
+    private static T Field<T>(object form, string name)
+    {
+        return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+    }
+
+    /// <summary>
+    /// Clicks the button, answering each message box it shows; returns their captions.
+    /// </summary>
+    private static List<string> Click(Button button)
+    {
+        List<string> captions = new List<string>();
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (open.GetType().Name == "MessageBoxForm")
+                {
+                    captions.Add(open.Text);
+                    open.Close();
+                }
+            }
+        };
+        timer.Start();
+        button.PerformClick();
+        timer.Dispose();
+        return captions;
+    }
+
+    [Fact]
+    public void W1_CheckVersionNumberAnswersSuccessForThisVersion()
+    {
+        Assert.Equal("Success", Operations.CheckVersionNumber(frmParent.VersionNumber));
+    }
+
+    [Fact]
+    public void W1_AnOtherVersionIsToldWhereToDownloadAndNoVersionIsAnError()
+    {
+        string reply = Operations.CheckVersionNumber("0.9");
+
+        Assert.Contains("can download new version", reply);
+        Assert.Contains("http://127.0.0.1:8731/", reply);
+        Assert.DoesNotContain("Success", Operations.CheckVersionNumber(""));
+        Assert.DoesNotContain("can download new version", Operations.CheckVersionNumber(""));
+    }
+
+    [Fact]
+    public void W2_RegistrationRegistersOnceThroughTheExecutor()
+    {
+        string email = Unique("w2"), message = null;
+        using (frmParent parent = new frmParent())
+        using (frmRegistration form = new frmRegistration(parent))
+        {
+            form.DOFRegDeleagateExecutor("Ann", "Lee", "monitor123456", email, ref message);
+            Assert.Equal("successfull", message);
+            AuthenticatedUser user;
+            new AuthenticationManager().AuthenticateUser(email, "monitor123456", "", out user);
+            Assert.Equal("Ann", user.FirstName);
+
+            form.DOFRegDeleagateExecutor("Ann", "Lee", "monitor654321", email, ref message);
+            Assert.Contains("already registered", message);
+        }
+    }
+
+    [Fact]
+    public void W2_TheFormChecksEachFieldInOrderThenRegisters()
+    {
+        using (frmParent parent = new frmParent())
+        {
+            parent.Show();
+            parent.MainMenuStrip.Items[0].PerformClick();
+            frmRegistration form = parent.RegistrationForm;
+            parent.MainMenuStrip.Items[0].PerformClick();
+            Assert.Same(form, parent.RegistrationForm);
+            Button register = Field<Button>(form, "btnRegister");
+            TextBox email = Field<TextBox>(form, "txtEmailAddress"), firstName = Field<TextBox>(form, "txtFirstName"), lastName = Field<TextBox>(form, "txtLastName");
+
+            email.Text = "not an address";
+            Assert.Equal(new[] { "Invalid email address" }, Click(register));
+            Assert.True(Field<Label>(form, "lblEmailError").Visible);
+            email.Text = " " + Unique("w2form") + " ";
+            Assert.Equal(new[] { "Invalid first name" }, Click(register));
+            Assert.False(Field<Label>(form, "lblEmailError").Visible);
+            Assert.True(Field<Label>(form, "lblFirstNameError").Visible);
+            firstName.Text = "Ann";
+            Assert.Equal(new[] { "Invalid last name" }, Click(register));
+            Assert.True(Field<Label>(form, "lblLastNameError").Visible);
+            lastName.Text = "Lee";
+            Assert.Equal(new[] { "Registration successful" }, Click(register));
+            Assert.Equal(new[] { "Error" }, Click(register));
+            Assert.False(Field<Label>(form, "lblLastNameError").Visible);
+
+            form.Close();
+            Assert.Null(parent.RegistrationForm);
+        }
+    }
+
+    [Fact]
+    public void W3_TheFiltersFormOpensWithItsDropDownsPreset()
+    {
+        using (frmParent parent = new frmParent())
+        {
+            parent.Show();
+            parent.MainMenuStrip.Items[1].PerformClick();
+            frmDOFFilters filters = (frmDOFFilters)parent.MdiChildren[0];
+
+            Assert.Equal(new[] { ">=", "USD", "--Select--", "--Select--" }, new[] { "ddlAgeSelectionOption", "ddlUSD", "ddlGooglePageRankMinimumRange", "ddlGooglePageRankMaximumRange" }
+                .Select(name => Field<ComboBox>(filters, name).Text));
+            Label advanced = Field<Label>(filters, "lblAdvanceDoaminSearch");
+            filters.GetType().GetMethod("lblAdvanceDoaminSearch_MouseHover", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filters, new object[] { advanced, EventArgs.Empty });
+            Assert.True(advanced.Font.Underline);
+            filters.GetType().GetMethod("lblAdvanceDoaminSearch_MouseLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filters, new object[] { advanced, EventArgs.Empty });
+            Assert.Equal(FontStyle.Regular, advanced.Font.Style);
+        }
+    }
+}
