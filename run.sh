@@ -24,6 +24,7 @@ start_databases() {
         [ "$(id -u)" != 0 ] || chown postgres "$pgdata"
         as_postgres "'$pgbin/initdb' -D '$pgdata' -U postgres -A trust --no-locale -E UTF8" >/dev/null
         as_postgres "'$pgbin/pg_ctl' -D '$pgdata' -l '$pgdata/log' -w -o '-p $pgport -k /tmp -c listen_addresses=127.0.0.1' start" >/dev/null
+        started_postgres=1
     fi
     for db in DomainsOnFire NortaNor; do
         psql_ -d postgres -c "DROP DATABASE IF EXISTS \"$db\"" -c "CREATE DATABASE \"$db\""
@@ -53,8 +54,14 @@ serve() {
     return 1
 }
 
+# What a run starts, it stops when it ends.
 pids=()
-trap '[ ${#pids[@]} = 0 ] || kill "${pids[@]}" 2>/dev/null || true' EXIT
+started_postgres=
+stop_all() {
+    [ ${#pids[@]} = 0 ] || kill "${pids[@]}" 2>/dev/null || true
+    [ -z "$started_postgres" ] || as_postgres "'$pgbin/pg_ctl' -D '$pgdata' -m fast stop" >/dev/null || true
+}
+trap stop_all EXIT
 
 # The SMTP stand-in: Python's DebuggingServer prints each mail it accepts to .run/smtp.log.
 start_smtp() {
