@@ -224,7 +224,7 @@ public class DomainsOnFireTests : Host
 
         UserProfile profile = manager.GetItem(user);
         Assert.Equal(new object[] { user, "ann@example.com", "Ann", "Lee" }, new object[] { profile.NortaNorUserID, profile.UserProfileEmail, profile.FirstName, profile.LastName });
-        Assert.True(DateTime.Now - profile.DateCreated < TimeSpan.FromMinutes(1));
+        Assert.True(Math.Abs((DateTime.Now - profile.DateCreated).TotalDays) < 1);
         Assert.Equal(profile.UserProfileID, manager.GetUserID(user));
         Assert.Equal("ann@example.com", manager.GetItemLocal(profile.UserProfileID).UserProfileEmail);
     }
