@@ -18,13 +18,16 @@ namespace DOFWindows
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            // Any exception from the version check or the main window ends the process with no
-            // message.
+            // Any exception from the version check or the main window is shown before the
+            // process ends.
             try
             {
                 RunApp();
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private static void RunApp()

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Configuration.Internal;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -24,6 +27,14 @@ public class DOFWindowsTests : Host
     /// </summary>
     private static List<string> Click(Button button)
     {
+        return Answer(button.PerformClick);
+    }
+
+    /// <summary>
+    /// Runs the action, answering each message box it shows; returns their captions.
+    /// </summary>
+    private static List<string> Answer(Action action)
+    {
         List<string> captions = new List<string>();
         Timer timer = new Timer { Interval = 100 };
         timer.Tick += delegate
@@ -38,7 +49,7 @@ public class DOFWindowsTests : Host
             }
         };
         timer.Start();
-        button.PerformClick();
+        action();
         timer.Dispose();
         return captions;
     }
@@ -58,6 +69,45 @@ public class DOFWindowsTests : Host
         Assert.Contains("http://127.0.0.1:8731/", reply);
         Assert.DoesNotContain("Success", Operations.CheckVersionNumber(""));
         Assert.DoesNotContain("can download new version", Operations.CheckVersionNumber(""));
+    }
+
+    /// <summary>
+    /// The test's settings, but with DofServiceUrl at a port where nothing answers.
+    /// </summary>
+    private class NoDofService : IInternalConfigSystem
+    {
+        public IInternalConfigSystem Settings;
+
+        public object GetSection(string configKey)
+        {
+            return configKey == "appSettings" ? new NameValueCollection { { "DofServiceUrl", "http://127.0.0.1:1/DofService.asmx" } } : Settings.GetSection(configKey);
+        }
+
+        public void RefreshConfig(string sectionName)
+        {
+        }
+
+        public bool SupportsUserConfig
+        {
+            get { return false; }
+        }
+    }
+
+    [Fact]
+    public void W1_AVersionCheckThatCannotReachTheServiceIsShown()
+    {
+        MethodInfo change = typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic);
+        NoDofService settings = new NoDofService();
+        settings.Settings = (IInternalConfigSystem)change.Invoke(null, new object[] { settings });
+        try
+        {
+            MethodInfo main = typeof(Operations).Assembly.GetType("DOFWindows.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            Assert.Equal(new[] { "Error" }, Answer(() => main.Invoke(null, null)));
+        }
+        finally
+        {
+            change.Invoke(null, new object[] { settings.Settings });
+        }
     }
 
     [Fact]
@@ -102,7 +152,12 @@ public class DOFWindowsTests : Host
             Assert.Equal(new[] { "Invalid last name" }, Click(register));
             Assert.True(Field<Label>(form, "lblLastNameError").Visible);
             lastName.Text = "Lee";
+            // A second click waits in the queue for the first message pumped while registering.
+            form.BeginInvoke((Action)register.PerformClick);
             Assert.Equal(new[] { "Registration successful" }, Click(register));
+            string password = PasswordIn(LastMailTo(email.Text.Trim()));
+            Assert.DoesNotMatch("^monitor", password);
+            Assert.True(password.Length >= 16);
             Assert.Equal(new[] { "Error" }, Click(register));
             Assert.False(Field<Label>(form, "lblLastNameError").Visible);
 

@@ -70,7 +70,7 @@ namespace DOFWindows.Code
             {
                 d.ReadXmlSchema(filePath);
             }
-            catch (Exception ex) { }
+            catch (Exception) { throw; }
             return d;
         }
 
@@ -81,7 +81,7 @@ namespace DOFWindows.Code
             {
                 d.ReadXmlSchema(filePath);
             }
-            catch (Exception ex) { }
+            catch (Exception) { throw; }
             return d;
         }
 
@@ -95,8 +95,9 @@ namespace DOFWindows.Code
                 ser.Serialize(writer, SearchObj);
                 ret = writer.ToString();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
+                throw;
             }
             return ret;
         }

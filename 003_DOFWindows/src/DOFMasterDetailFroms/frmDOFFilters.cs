@@ -1205,14 +1205,18 @@ namespace DOFWindows.DOFMasterDetailFroms
         {
             // A new Font is built from the current one so family and size stay the same and only
             // the style changes.
-            lblAdvanceDoaminSearch.Font = new Font(lblAdvanceDoaminSearch.Font, FontStyle.Regular);
+            Font oldFont = lblAdvanceDoaminSearch.Font;
+            lblAdvanceDoaminSearch.Font = new Font(oldFont, FontStyle.Regular);
+            oldFont.Dispose();
         }
 
         private void lblAdvanceDoaminSearch_MouseHover(object sender, EventArgs e)
         {
             // MouseHover fires only after the pointer rests on the label, so the underline appears
             // with a short delay. MouseLeave sets it back to Regular.
-            lblAdvanceDoaminSearch.Font = new Font(lblAdvanceDoaminSearch.Font, FontStyle.Underline);
+            Font oldFont = lblAdvanceDoaminSearch.Font;
+            lblAdvanceDoaminSearch.Font = new Font(oldFont, FontStyle.Underline);
+            oldFont.Dispose();
         }
 
         private void button1_Click_1(object sender, EventArgs e)

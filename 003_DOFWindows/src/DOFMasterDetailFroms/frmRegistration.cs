@@ -345,18 +345,24 @@ namespace DOFWindows.DOFMasterDetailFroms
         }
 
         /// <summary>
-        /// Builds a password of "monitor" plus six digits. For example, a random value of 42 gives
-        /// "monitor000042", so the result is always 13 characters.
+        /// Builds a password of 16 random letters and digits, which gives 80 random bits.
         /// </summary>
         private static string CreatePassword()
         {
-            byte[] randomBytes = new byte[4];
+            // 32 characters, so each random byte picks one of them evenly; l, o, 0 and 1 are left
+            // out as easily misread.
+            const string characters = "abcdefghijkmnpqrstuvwxyz23456789";
+            byte[] randomBytes = new byte[16];
             using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider())
             {
                 rng.GetBytes(randomBytes);
             }
-            // The remainder is in the range 0..999999, and "D6" zero-pads it to six digits.
-            return "monitor" + (BitConverter.ToUInt32(randomBytes, 0) % 1000000).ToString("D6");
+            char[] password = new char[randomBytes.Length];
+            for (int i = 0; i < randomBytes.Length; i++)
+            {
+                password[i] = characters[randomBytes[i] % characters.Length];
+            }
+            return new string(password);
         }
 
         /// <summary>
@@ -369,6 +375,9 @@ namespace DOFWindows.DOFMasterDetailFroms
             try
             {
                 DOFRegDeleagate dele = new DOFRegDeleagate(this.DOFRegDeleagateExecutor);
+                // The button stays disabled while the loop below pumps messages, so a second click
+                // cannot send the same registration again.
+                this.btnRegister.Enabled = false;
                 // The delegate itself is passed as the async state. The password is generated here
                 // and is never shown on this form.
                 IAsyncResult result = dele.BeginInvoke(firstName, lastName, CreatePassword(), emailAddress, ref message, null, dele);
@@ -401,6 +410,7 @@ namespace DOFWindows.DOFMasterDetailFroms
             finally
             {
                 this.Cursor = Cursors.Default;
+                this.btnRegister.Enabled = true;
             }
             return message;
         }
@@ -416,9 +426,8 @@ namespace DOFWindows.DOFMasterDetailFroms
         private bool ValidateFirstName(string firstName)
         {
             bool isValid = true;
-            // The pattern is not anchored, so any text containing at least one word character or
-            // whitespace passes. The trimmed empty string fails.
-            Regex regex = new Regex(@"(\w|\s){1,}");
+            // The whole name must be letters and spaces; the trimmed empty string fails.
+            Regex regex = new Regex(@"^(\p{L}|\s){1,}$");
             isValid = regex.IsMatch(firstName);
             return isValid;
         }
@@ -427,7 +436,7 @@ namespace DOFWindows.DOFMasterDetailFroms
         {
             bool isValid = true;
             // This uses the same rule as the first name check.
-            Regex regex = new Regex(@"(\w|\s){1,}");
+            Regex regex = new Regex(@"^(\p{L}|\s){1,}$");
             isValid = regex.IsMatch(lastName);
             return isValid;
         }
