@@ -59,12 +59,12 @@ public class SortingTests
         {
             Availability.SortOrder = Availability.SortMethod.ID;
             Availability.SortDirection = Availability.SortDirectionType.Desc;
-            list.Sort((a, b) => a.CompareTo(b));
+            list.Sort();
             Assert.Equal(new[] { 3, 2, 1 }, list.ConvertAll(a => a.ID));
 
             Availability.SortOrder = Availability.SortMethod.AvailabilityDisplay;
             Availability.SortDirection = Availability.SortDirectionType.Asc;
-            list.Sort((a, b) => a.CompareTo(b));
+            list.Sort();
             Assert.Equal(new[] { "Available", "GoDaddy Auctions", "Pool Auctions" }, list.ConvertAll(a => a.AvailabilityDisplay));
             Assert.Throws<ArgumentException>(() => list[0].CompareTo("Available"));
         }

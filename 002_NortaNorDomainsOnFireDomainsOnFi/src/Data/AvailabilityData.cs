@@ -37,8 +37,8 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Data
         #region Data Access Methods
 
         /// <summary>
-        /// Errors are emailed and swallowed, so dbItem keeps its earlier value, or stays null, and
-        /// Count can then throw.
+        /// Errors are emailed and then thrown on to the caller, which would otherwise read the
+        /// earlier result, or none.
         /// </summary>
         public void LoadAvailabilityData(string sortExpression, string filterExpression)
         {
@@ -60,6 +60,7 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Data
                 catch (Exception ex)
                 {
                     ToolKit.SendErrorEmail("DomainsOnFire Website Error", ex, "");
+                    throw;
                 }
                 finally
                 {

@@ -3,7 +3,7 @@ using System;
 namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Object
 {
     [Serializable]
-    public class Availability
+    public class Availability : IComparable
     {
         #region "Sorting"
         public enum SortMethod { ID, AvailabilityDisplay , }

@@ -51,7 +51,7 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Utility
 
 
                     ///Send eMail
-                    SmtpClient smtp = new SmtpClient
+                    using (SmtpClient smtp = new SmtpClient
                     {
                         Host = host,
                         Port = port,
@@ -59,7 +59,7 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Utility
                         DeliveryMethod = SmtpDeliveryMethod.Network,
                         Credentials = new NetworkCredential(fromAddress.Address, senderAccountPassword),
                         Timeout = timeOut
-                    };
+                    })
                     using (MailMessage message = new MailMessage(fromAddress, toAddress)
                     {
                         Subject = subject,
