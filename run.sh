@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # ./run.sh test     builds everything and runs the tests against local PostgreSQL and the stand-ins
-#                   (further arguments go to dotnet test, e.g. --filter A6)
+#                   (further arguments go to dotnet test, e.g. --filter SystemLog)
 # ./run.sh start    starts DOFWindows with the stand-in server it talks to
 # ./run.sh example  runs the example of the two libraries against the local databases and stand-ins
 set -euo pipefail

@@ -19,7 +19,7 @@ public class AuthenticationTests : Host
     }
 
     [Fact]
-    public void A1_AuthenticateUserFillsTheUserFromTheReply()
+    public void AuthenticateUserFillsTheUserFromTheReply()
     {
         string password, email = NewAccount(Unique("a1"), out password);
 
@@ -36,7 +36,7 @@ public class AuthenticationTests : Host
     }
 
     [Fact]
-    public void A1_ARefusedSignInLeavesUserProfileIDZero()
+    public void ARefusedSignInLeavesUserProfileIDZero()
     {
         string password, email = NewAccount(Unique("refused"), out password);
 
@@ -46,7 +46,7 @@ public class AuthenticationTests : Host
     }
 
     [Fact]
-    public void A2_RegisterUserMailsAPasswordThatSignsIn()
+    public void RegisterUserMailsAPasswordThatSignsIn()
     {
         string email = Unique("a2");
 
@@ -58,7 +58,7 @@ public class AuthenticationTests : Host
     }
 
     [Fact]
-    public void A3_PasswordReminderMailsThePassword()
+    public void PasswordReminderMailsThePassword()
     {
         string password, email = NewAccount(Unique("a3"), out password);
 
@@ -70,7 +70,7 @@ public class AuthenticationTests : Host
     }
 
     [Fact]
-    public void A4_UpdateUserProfileChangesEmailAndPassword()
+    public void UpdateUserProfileChangesEmailAndPassword()
     {
         string password, email = NewAccount(Unique("a4"), out password), newEmail = Unique("a4new");
         int id = SignIn(email, password, "").UserProfileID;
@@ -83,7 +83,7 @@ public class AuthenticationTests : Host
     }
 
     [Fact]
-    public void A5_LogoutEndsTheGuidsSignIn()
+    public void LogoutEndsTheGuidsSignIn()
     {
         string password, email = NewAccount(Unique("a5"), out password);
         AuthenticatedUser user = SignIn(email, password, "");
@@ -95,7 +95,7 @@ public class AuthenticationTests : Host
     }
 
     [Fact]
-    public void A6_SystemLogJournalsEachEntryOfSeveralCallsInARow()
+    public void SystemLogJournalsEachEntryOfSeveralCallsInARow()
     {
         string entry = "entry " + Guid.NewGuid();
         DateTime start = DateTime.Now;
@@ -110,7 +110,7 @@ public class AuthenticationTests : Host
     }
 
     [Fact]
-    public void A7_SendEmailToWebmasterAndToUserMailThem()
+    public void SendEmailToWebmasterAndToUserMailThem()
     {
         string password, email = NewAccount(Unique("a7"), out password);
         string subject = "Question " + Guid.NewGuid();
@@ -123,7 +123,7 @@ public class AuthenticationTests : Host
     }
 
     [Fact]
-    public void D13_UserProfileManagerFindsTheUserOfTheGuidCookie()
+    public void UserProfileManagerFindsTheUserOfTheGuidCookie()
     {
         string password, email = NewAccount(Unique("d13"), out password);
         AuthenticatedUser user = SignIn(email, password, "");
@@ -141,7 +141,7 @@ public class AuthenticationTests : Host
     }
 
     [Fact]
-    public void D13_WithoutTheCookieThereIsNoUser()
+    public void WithoutTheCookieThereIsNoUser()
     {
         UserProfileManager manager = new UserProfileManager();
         string email, firstName, lastName;

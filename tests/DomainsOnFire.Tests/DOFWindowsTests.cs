@@ -55,13 +55,13 @@ public class DOFWindowsTests : Host
     }
 
     [Fact]
-    public void W1_CheckVersionNumberAnswersSuccessForThisVersion()
+    public void CheckVersionNumberAnswersSuccessForThisVersion()
     {
         Assert.Equal("Success", Operations.CheckVersionNumber(frmParent.VersionNumber));
     }
 
     [Fact]
-    public void W1_AnOtherVersionIsToldWhereToDownloadAndNoVersionIsAnError()
+    public void AnOtherVersionIsToldWhereToDownloadAndNoVersionIsAnError()
     {
         string reply = Operations.CheckVersionNumber("0.9");
 
@@ -94,7 +94,7 @@ public class DOFWindowsTests : Host
     }
 
     [Fact]
-    public void W1_AVersionCheckThatCannotReachTheServiceIsShown()
+    public void AVersionCheckThatCannotReachTheServiceIsShown()
     {
         MethodInfo change = typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic);
         NoDofService settings = new NoDofService();
@@ -111,7 +111,7 @@ public class DOFWindowsTests : Host
     }
 
     [Fact]
-    public void W2_RegistrationRegistersOnceThroughTheExecutor()
+    public void RegistrationRegistersOnceThroughTheExecutor()
     {
         string email = Unique("w2"), message = null;
         using (frmParent parent = new frmParent())
@@ -129,7 +129,7 @@ public class DOFWindowsTests : Host
     }
 
     [Fact]
-    public void W2_TheFormChecksEachFieldInOrderThenRegisters()
+    public void TheFormChecksEachFieldInOrderThenRegisters()
     {
         using (frmParent parent = new frmParent())
         {
@@ -167,7 +167,7 @@ public class DOFWindowsTests : Host
     }
 
     [Fact]
-    public void W3_TheFiltersFormOpensWithItsDropDownsPreset()
+    public void TheFiltersFormOpensWithItsDropDownsPreset()
     {
         using (frmParent parent = new frmParent())
         {

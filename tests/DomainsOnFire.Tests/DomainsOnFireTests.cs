@@ -24,7 +24,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D1_LoadAvailabilityListSortsAndFilters()
+    public void LoadAvailabilityListSortsAndFilters()
     {
         AvailabilityManager manager = new AvailabilityManager();
 
@@ -37,7 +37,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D2_LoadDomainDetailsGivesOnePageAndTheTotal()
+    public void LoadDomainDetailsGivesOnePageAndTheTotal()
     {
         string favourites;
 
@@ -55,7 +55,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D2_AFilteredPageCountsOnlyMatchingRowsAndAnEmptyPageCountsNone()
+    public void AFilteredPageCountsOnlyMatchingRowsAndAnEmptyPageCountsNone()
     {
         string favourites;
 
@@ -66,7 +66,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D3_ExportWritesTheDomainsAsTabSeparatedText()
+    public void ExportWritesTheDomainsAsTabSeparatedText()
     {
         DataTable table = domains.LoadDomainDetailsForExport("DomainName DESC", "dropping", user.ToString());
 
@@ -81,7 +81,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D4_LoadSingleDomainDetailsReadsOneDomainOrNull()
+    public void LoadSingleDomainDetailsReadsOneDomainOrNull()
     {
         DomainDetails garden = domains.LoadSingleDomainDetails(3);
 
@@ -99,7 +99,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D5_MarkDomainAsFavouriteAddsAndRemovesTheUsersFavourite()
+    public void MarkDomainAsFavouriteAddsAndRemovesTheUsersFavourite()
     {
         string favourites;
 
@@ -117,7 +117,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D6_AHiddenDomainIsLeftOutUntilItIsShownAgain()
+    public void AHiddenDomainIsLeftOutUntilItIsShownAgain()
     {
         string favourites;
 
@@ -132,7 +132,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D6_HidingAnUnknownDomainFailsWithTheMessage()
+    public void HidingAnUnknownDomainFailsWithTheMessage()
     {
         Assert.False(domains.HideDomainForUser(999, user));
         Assert.Contains("foreign key", domains.ErrorMessage);
@@ -141,7 +141,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D7_LoadRankedKeyWordsDetailsPagesTheKeywords()
+    public void LoadRankedKeyWordsDetailsPagesTheKeywords()
     {
         RankedKeyWordsManager manager = new RankedKeyWordsManager();
 
@@ -157,7 +157,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D8_SavedSearchesByCriteriaAreCreatedPagedLoadedAndDeleted()
+    public void SavedSearchesByCriteriaAreCreatedPagedLoadedAndDeleted()
     {
         SavedSearchesManager manager = new SavedSearchesManager();
         string name = "criteria " + user, error;
@@ -178,7 +178,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D9_SavedSearchObjectsAreCreatedUpdatedLoadedAndDeleted()
+    public void SavedSearchObjectsAreCreatedUpdatedLoadedAndDeleted()
     {
         SavedSearchesManager manager = new SavedSearchesManager();
         string error;
@@ -197,7 +197,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D10_TemporarySearchesAreCreatedUpdatedLoadedAndDeleted()
+    public void TemporarySearchesAreCreatedUpdatedLoadedAndDeleted()
     {
         SavedSearchesManager manager = new SavedSearchesManager();
         SavedSearchesData data = new SavedSearchesData();
@@ -215,7 +215,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D11_SynchronizeCreatesTheProfileOnce()
+    public void SynchronizeCreatesTheProfileOnce()
     {
         UserProfileManager manager = new UserProfileManager();
 
@@ -230,7 +230,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D11_AMissingProfileReadsAsEmptyAndItsIdAsZero()
+    public void AMissingProfileReadsAsEmptyAndItsIdAsZero()
     {
         UserProfileManager manager = new UserProfileManager();
 
@@ -240,7 +240,7 @@ public class DomainsOnFireTests : Host
     }
 
     [Fact]
-    public void D12_CheckDofJvUserTellsTheListedUsers()
+    public void CheckDofJvUserTellsTheListedUsers()
     {
         UserProfileManager manager = new UserProfileManager();
 

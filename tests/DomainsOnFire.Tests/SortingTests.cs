@@ -7,7 +7,7 @@ using Xunit;
 public class SortingTests
 {
     [Fact]
-    public void D17_SetEmptyPutsEveryCriterionBack()
+    public void SetEmptyPutsEveryCriterionBack()
     {
         SearchObject search = new SearchObject
         {
@@ -52,7 +52,7 @@ public class SortingTests
     }
 
     [Fact]
-    public void D17_AvailabilitySortsByTheChosenColumnAndDirection()
+    public void AvailabilitySortsByTheChosenColumnAndDirection()
     {
         List<Availability> list = new List<Availability> { new Availability(3, "Pool Auctions"), new Availability(1, "Available"), new Availability(2, "GoDaddy Auctions") };
         try
@@ -75,7 +75,7 @@ public class SortingTests
     }
 
     [Fact]
-    public void D17_DomainDetailsRankedKeywordsAndSavedSearchesSortDescending()
+    public void DomainDetailsRankedKeywordsAndSavedSearchesSortDescending()
     {
         List<DomainDetails> domains = new List<DomainDetails> { new DomainDetails { DomainName = "b.com" }, new DomainDetails { DomainName = "c.com" }, new DomainDetails { DomainName = "a.com" } };
         List<RankedKeywords> keywords = new List<RankedKeywords> { new RankedKeywords { RankedKeyWordID = 2 }, new RankedKeywords { RankedKeyWordID = 7 }, new RankedKeywords { RankedKeyWordID = 5 } };

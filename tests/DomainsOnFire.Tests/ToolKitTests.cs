@@ -6,7 +6,7 @@ using Xunit;
 public class ToolKitTests : Host
 {
     [Fact]
-    public void D15_JustifyDomainNameBreaksLongNamesEvery18Characters()
+    public void JustifyDomainNameBreaksLongNamesEvery18Characters()
     {
         Assert.Equal("abcdefghijklmnopqr\r\nstuvwxyzabcdefghij\r\nklmn", ToolKit.JustifyDomainName("abcdefghijklmnopqrstuvwxyzabcdefghijklmn"));
         Assert.Equal("abcdefghijklmnopqr\r\nstuvwxyzabcdefghij", ToolKit.JustifyDomainName("abcdefghijklmnopqrstuvwxyzabcdefghij"));
@@ -39,7 +39,7 @@ public class ToolKitTests : Host
     }
 
     [Fact]
-    public void D14_DomainsOnFireFoxLinksTheListedDomainsThatAreForSale()
+    public void DomainsOnFireFoxLinksTheListedDomainsThatAreForSale()
     {
         MatchedUrl[] matches = ToolKit.DomainsOnFireFox("'http://www.bluewidgets.com/shop,notforsale.com,http://unknown.org/,SnapNamesAuctions.com'");
 
@@ -51,7 +51,7 @@ public class ToolKitTests : Host
     }
 
     [Fact]
-    public void D16_SendErrorEmailMailsTheSupportAddress()
+    public void SendErrorEmailMailsTheSupportAddress()
     {
         string subject = "Test error " + Guid.NewGuid();
 
@@ -65,7 +65,7 @@ public class ToolKitTests : Host
     }
 
     [Fact]
-    public void D16_ADataErrorInDomainsOnFireFoxIsMailedAndLeavesNoLink()
+    public void ADataErrorInDomainsOnFireFoxIsMailedAndLeavesNoLink()
     {
         int before = Log("smtp.log").Split(new[] { "DomainsOnFire Website Error" }, StringSplitOptions.None).Length;
 
