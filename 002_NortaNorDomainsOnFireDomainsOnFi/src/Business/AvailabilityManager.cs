@@ -68,7 +68,7 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Business
                 {
                     // There is no paging here, so the total is simply the number of rows loaded.
                     // It stays 0 when no rows come back.
-                    rowCount = Convert.ToInt32(dataItems.Tables[0].Rows.Count);
+                    rowCount = dataItems.Tables[0].Rows.Count;
                 }
             }
             return listItems;

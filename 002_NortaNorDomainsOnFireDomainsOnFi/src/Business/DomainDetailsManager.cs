@@ -181,7 +181,6 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Business
             catch (Exception Ex)
             {
                 errorMessage = Ex.Message;
-                errorMessage = Ex.Message;
                 return false;
             }
         }
@@ -200,7 +199,6 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Business
             catch (Exception Ex)
             {
                 errorMessage = Ex.Message;
-                errorMessage = Ex.Message;
                 return false;
             }
         }
@@ -218,7 +216,6 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Business
             }
             catch (Exception Ex)
             {
-                errorMessage = Ex.Message;
                 errorMessage = Ex.Message;
                 return false;
             }

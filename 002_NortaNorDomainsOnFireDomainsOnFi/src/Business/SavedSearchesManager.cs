@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Data.Common;
 
-using System.Collections.Generic;
 using NortaNor.DomainsOnFire.DomainsOnFireCore.Object;
 using NortaNor.DomainsOnFire.DomainsOnFireCore.Data;
 using NortaNor.DomainsOnFire.DomainsOnFireCore.Business;

@@ -20,7 +20,6 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Business
     public class UserProfileManager
     {  
             UserProfileData dataObj = new UserProfileData();
-            private DataSet dataItems = null;
             private int rowCount = 0;
             private string errorMessage = string.Empty;
 
@@ -104,8 +103,6 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Business
             /// </summary>
             public Boolean CheckDofJvUser(int nortaNorUserID)
             {
-                Boolean flag = false;
-
                 try
                 {
                     // Empties rows left from an earlier load on this instance before the check
@@ -129,7 +126,7 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Business
                 catch (Exception)
                 {
                 }
-                return flag;
+                return false;
             }
 
             /// <summary>
@@ -143,19 +140,19 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Business
 
                 try
                 {
-                    userAuthenticatedString = Convert.ToString(HttpContext.Current.Request.Cookies["GUID"].Value);
+                    userAuthenticatedString = HttpContext.Current.Request.Cookies["GUID"].Value;
                 }
                 catch
                 {
                     return 0;
                 }
 
-                AuthenticatedUser authenticatedUser = new AuthenticatedUser();
+                AuthenticatedUser authenticatedUser;
                 AuthenticationManager authenticationManager = new AuthenticationManager();
                 // Only the cookie value is supplied. The first two arguments are left blank.
                 authenticationManager.AuthenticateUser("", "", userAuthenticatedString, out authenticatedUser);
                 
-                return (authenticatedUser.UserProfileID);
+                return authenticatedUser.UserProfileID;
             }
             
             /// <summary>
@@ -168,14 +165,14 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Business
 
                 try
                 {
-                    userAuthenticatedString = Convert.ToString(HttpContext.Current.Request.Cookies["GUID"].Value);
+                    userAuthenticatedString = HttpContext.Current.Request.Cookies["GUID"].Value;
                 }
                 catch
                 {
                     return 0;
                 }
 
-                AuthenticatedUser authenticatedUser = new AuthenticatedUser();
+                AuthenticatedUser authenticatedUser;
                 AuthenticationManager authenticationManager = new AuthenticationManager();
                 authenticationManager.AuthenticateUser("", "", userAuthenticatedString, out authenticatedUser);
                 int nortaNorUserID = authenticatedUser.UserProfileID;
@@ -197,20 +194,19 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Business
 
                 try
                 {
-                    userAuthenticatedString = Convert.ToString(HttpContext.Current.Request.Cookies["GUID"].Value);
+                    userAuthenticatedString = HttpContext.Current.Request.Cookies["GUID"].Value;
                 }
                 catch
                 {
                     return string.Empty;
                 }
 
-                AuthenticatedUser authenticatedUser = new AuthenticatedUser();
+                AuthenticatedUser authenticatedUser;
                 AuthenticationManager authenticationManager = new AuthenticationManager();
                 authenticationManager.AuthenticateUser("", "", userAuthenticatedString, out authenticatedUser);
                 int nortaNorUserID= authenticatedUser.UserProfileID;
-                UserProfile userProfile = new UserProfile();
-                userProfile = GetItem(nortaNorUserID);
-                return Convert.ToString(userProfile.UserProfileEmail);
+                UserProfile userProfile = GetItem(nortaNorUserID);
+                return userProfile.UserProfileEmail;
 
             }
             /// <summary>
@@ -229,14 +225,14 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Business
                 lastName = string.Empty;
                 try
                 {
-                    userAuthenticatedString = Convert.ToString(HttpContext.Current.Request.Cookies["GUID"].Value);
+                    userAuthenticatedString = HttpContext.Current.Request.Cookies["GUID"].Value;
                 }
                 catch
                 {
                     return false;
                 }
 
-                AuthenticatedUser authenticatedUser = new AuthenticatedUser();
+                AuthenticatedUser authenticatedUser;
                 AuthenticationManager authenticationManager = new AuthenticationManager();
                 authenticationManager.AuthenticateUser("", "", userAuthenticatedString, out authenticatedUser);
                 emailAddress= authenticatedUser.EmailAddress;

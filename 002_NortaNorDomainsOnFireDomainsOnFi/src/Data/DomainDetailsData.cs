@@ -91,9 +91,7 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Data
         public void InsertUpdateDomainForHiding(long domainId, int userProfileId)
         {
             Database db = DatabaseFactory.CreateDatabase("DomainsOnFire");
-            DbCommand dbCommand = null;
-
-            dbCommand = db.GetStoredProcCommand("[dbo].[SelectInsertUpdateDeleteUserHideDomains]");
+            DbCommand dbCommand = db.GetStoredProcCommand("[dbo].[SelectInsertUpdateDeleteUserHideDomains]");
             db.AddInParameter(dbCommand, "@domainId", DbType.Int64, domainId);
             db.AddInParameter(dbCommand, "@userProfileId", DbType.Int64, userProfileId);
             db.ExecuteNonQuery(dbCommand);
@@ -102,9 +100,7 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Data
         public void DeleteHiddenDomain(long domainId, int userProfileId)
         {
             Database db = DatabaseFactory.CreateDatabase("DomainsOnFire");
-            DbCommand dbCommand = null;
-
-            dbCommand = db.GetStoredProcCommand("[dbo].[SelectInsertUpdateDeleteUserHideDomains]");
+            DbCommand dbCommand = db.GetStoredProcCommand("[dbo].[SelectInsertUpdateDeleteUserHideDomains]");
             db.AddInParameter(dbCommand, "@domainId", DbType.Int64, domainId);
             db.AddInParameter(dbCommand, "@userProfileId", DbType.Int64, userProfileId);
             // @IsDelete set to true sends the shared procedure down its delete path for this
@@ -116,9 +112,7 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Data
         public DataTable LoadHiddenDomain(int userProfileId)
         {
             Database db = DatabaseFactory.CreateDatabase("DomainsOnFire");
-            DbCommand dbCommand = null;
-
-            dbCommand = db.GetStoredProcCommand("[dbo].[SelectInsertUpdateDeleteUserHideDomains]");
+            DbCommand dbCommand = db.GetStoredProcCommand("[dbo].[SelectInsertUpdateDeleteUserHideDomains]");
             db.AddInParameter(dbCommand, "@userProfileId", DbType.Int64, userProfileId);
             // @IsLoad set to true asks for the user's hidden domains. No domainId is sent on this
             // path.

@@ -105,14 +105,14 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Utility
                             string item = "";
                             // DateTime values are written as short dates in the current culture,
                             // with the time dropped.
-                            if (dataItem.GetType() == System.Type.GetType("System.DateTime"))
-                                item = Convert.ToDateTime(dataItem).ToShortDateString().ToString();
+                            if (dataItem.GetType() == typeof(DateTime))
+                                item = Convert.ToDateTime(dataItem).ToShortDateString();
                             else
                                 item = dataItem.ToString();
 
                             // DBNull becomes an empty string, so null cells still keep their
                             // column position.
-                            dataRow.Append((item == "" ? "" : item) + '\t');
+                            dataRow.Append(item + '\t');
                         }
                         dataRow.Append(System.Environment.NewLine);
                     }
@@ -231,13 +231,11 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Utility
             System.Collections.Generic.List<MatchedUrl> retList = new System.Collections.Generic.List<MatchedUrl>();
 
             URLS = URLS.Trim('\'');
-            string[] arrURL = null;
-            arrURL = URLS.Split(',');
+            string[] arrURL = URLS.Split(',');
             if (arrURL != null && arrURL.Length > 0)
             {
-                foreach (string url in arrURL)
+                foreach (string URL in arrURL)
                 {
-                    string URL = url;
                     string DomainName = ExtractDomainName(URL);
                     MatchedUrl tempURL = new MatchedUrl();
                     tempURL.resultURL = URL;
@@ -247,8 +245,8 @@ namespace NortaNor.DomainsOnFire.DomainsOnFireCore.Utility
                     {
                         try
                         {
-                            // On error detailsURL stays null. null is not "" or "#", so such an
-                            // entry still passes the filter below.
+                            // On error detailsURL keeps its empty default, so the filter below
+                            // leaves the entry out.
                             tempURL.detailsURL = BindAvailibilty(avy.CheckDomainAvailibilityByDomainName(DomainName), DomainName);
                         }
                         catch (Exception ex)
