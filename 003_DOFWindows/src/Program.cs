@@ -32,10 +32,6 @@ namespace DOFWindows
 
         private static void RunApp()
         {
-            System.GC.Collect();
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
-
             // The main window opens only when the server replies exactly "Success"
             // (case-sensitive).
             string returnValue = Operations.CheckVersionNumber(DOFMasterDetailFroms.frmParent.VersionNumber);

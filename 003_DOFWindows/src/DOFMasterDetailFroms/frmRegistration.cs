@@ -57,23 +57,17 @@ namespace DOFWindows.DOFMasterDetailFroms
         {
             DOFWindows.BELRELIOInteractions.BELRELIOInteractions interactions;
             RegisterUserAndSendEmailForDomainOnFireResellerCompletedEventArgs completedArgs = null;
-            RegisterUserAndSendEmailForDomainOnFireResellerCompletedEventHandler resegistrationEventHandler = null;
             message = "successfull";
             try
             {
                 interactions = new DOFWindows.BELRELIOInteractions.BELRELIOInteractions();
                 // The timeout is in milliseconds: 360000 ms is 6 minutes.
                 interactions.Timeout = 360000;
-                DOFWindows.BELRELIOInteractions.BELRELIOInteractions interactions2 = interactions;
-                if (resegistrationEventHandler == null)
+                interactions.RegisterUserAndSendEmailForDomainOnFireResellerCompleted += delegate(object sender, RegisterUserAndSendEmailForDomainOnFireResellerCompletedEventArgs e)
                 {
-                    resegistrationEventHandler = delegate(object sender, RegisterUserAndSendEmailForDomainOnFireResellerCompletedEventArgs e)
-                    {
-                        completedArgs = e;
-                    };
-                }
-                interactions2.RegisterUserAndSendEmailForDomainOnFireResellerCompleted += resegistrationEventHandler;
-                interactions.RegisterUserAndSendEmailForDomainOnFireResellerAsync(email, firstName, lastName, password, 0x48, "DOFRegApp", "DOFRegApp");
+                    completedArgs = e;
+                };
+                interactions.RegisterUserAndSendEmailForDomainOnFireResellerAsync(email, firstName, lastName, password, 72, "DOFRegApp", "DOFRegApp");
                 // Pumps window messages while waiting, so the form stays responsive until the
                 // completed handler sets completedArgs.
                 while (completedArgs == null)
@@ -207,16 +201,16 @@ namespace DOFWindows.DOFMasterDetailFroms
             this.pnlMain.Controls.Add(this.label2);
             this.pnlMain.Location = new Point(-2, -1);
             this.pnlMain.Name = "pnlMain";
-            this.pnlMain.Size = new Size(0x278, 0x18f);
+            this.pnlMain.Size = new Size(632, 399);
             this.pnlMain.TabIndex = 8;
-            this.button1.BackColor = Color.FromArgb(0xd7, 0xe3, 0xef);
-            this.button1.FlatAppearance.BorderColor = Color.FromArgb(0xcc, 0xdf, 0xee);
+            this.button1.BackColor = Color.FromArgb(215, 227, 239);
+            this.button1.FlatAppearance.BorderColor = Color.FromArgb(204, 223, 238);
             this.button1.FlatStyle = FlatStyle.Popup;
             this.button1.Font = new Font("Verdana", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.button1.ForeColor = Color.FromArgb(0, 0x2b, 0x5e);
-            this.button1.Location = new Point(0x103, 0x123);
+            this.button1.ForeColor = Color.FromArgb(0, 43, 94);
+            this.button1.Location = new Point(259, 291);
             this.button1.Name = "button1";
-            this.button1.Size = new Size(0x7b, 0x2d);
+            this.button1.Size = new Size(123, 45);
             this.button1.TabIndex = 12;
             this.button1.Text = "Go to site";
             this.button1.UseVisualStyleBackColor = false;
@@ -225,9 +219,9 @@ namespace DOFWindows.DOFMasterDetailFroms
             this.lblLastNameError.BackColor = Color.Transparent;
             this.lblLastNameError.Font = new Font("Verdana", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblLastNameError.ForeColor = Color.Red;
-            this.lblLastNameError.Location = new Point(0x184, 0x105);
+            this.lblLastNameError.Location = new Point(388, 261);
             this.lblLastNameError.Name = "lblLastNameError";
-            this.lblLastNameError.Size = new Size(0x12, 0x12);
+            this.lblLastNameError.Size = new Size(18, 18);
             this.lblLastNameError.TabIndex = 11;
             this.lblLastNameError.Text = "*";
             this.lblLastNameError.Visible = false;
@@ -235,9 +229,9 @@ namespace DOFWindows.DOFMasterDetailFroms
             this.lblFirstNameError.BackColor = Color.Transparent;
             this.lblFirstNameError.Font = new Font("Verdana", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblFirstNameError.ForeColor = Color.Red;
-            this.lblFirstNameError.Location = new Point(0x184, 0xc4);
+            this.lblFirstNameError.Location = new Point(388, 196);
             this.lblFirstNameError.Name = "lblFirstNameError";
-            this.lblFirstNameError.Size = new Size(0x12, 0x12);
+            this.lblFirstNameError.Size = new Size(18, 18);
             this.lblFirstNameError.TabIndex = 10;
             this.lblFirstNameError.Text = "*";
             this.lblFirstNameError.Visible = false;
@@ -245,89 +239,89 @@ namespace DOFWindows.DOFMasterDetailFroms
             this.lblEmailError.BackColor = Color.Transparent;
             this.lblEmailError.Font = new Font("Verdana", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblEmailError.ForeColor = Color.Red;
-            this.lblEmailError.Location = new Point(0x184, 0x83);
+            this.lblEmailError.Location = new Point(388, 131);
             this.lblEmailError.Name = "lblEmailError";
-            this.lblEmailError.Size = new Size(0x12, 0x12);
+            this.lblEmailError.Size = new Size(18, 18);
             this.lblEmailError.TabIndex = 9;
             this.lblEmailError.Text = "*";
             this.lblEmailError.Visible = false;
             this.label1.AutoSize = true;
             this.label1.BackColor = Color.Transparent;
             this.label1.Font = new Font("Calibri", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.label1.ForeColor = Color.FromArgb(0, 0x2b, 0x5e);
-            this.label1.Location = new Point(0x1b, 0x16e);
+            this.label1.ForeColor = Color.FromArgb(0, 43, 94);
+            this.label1.Location = new Point(27, 366);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x112, 0x13);
+            this.label1.Size = new Size(274, 19);
             this.label1.TabIndex = 7;
             this.label1.Text = "Copyright © 2013 All Rights Reserved By";
-            this.btnRegister.BackColor = Color.FromArgb(0xd7, 0xe3, 0xef);
-            this.btnRegister.FlatAppearance.BorderColor = Color.FromArgb(0xcc, 0xdf, 0xee);
+            this.btnRegister.BackColor = Color.FromArgb(215, 227, 239);
+            this.btnRegister.FlatAppearance.BorderColor = Color.FromArgb(204, 223, 238);
             this.btnRegister.FlatStyle = FlatStyle.Popup;
             this.btnRegister.Font = new Font("Calibri", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.btnRegister.ForeColor = Color.FromArgb(0, 0x2b, 0x5e);
-            this.btnRegister.Location = new Point(0x1f, 0x123);
+            this.btnRegister.ForeColor = Color.FromArgb(0, 43, 94);
+            this.btnRegister.Location = new Point(31, 291);
             this.btnRegister.Name = "btnRegister";
-            this.btnRegister.Size = new Size(0x7b, 0x2d);
+            this.btnRegister.Size = new Size(123, 45);
             this.btnRegister.TabIndex = 6;
             this.btnRegister.Text = "Register";
             this.btnRegister.UseVisualStyleBackColor = false;
             this.btnRegister.Click += new EventHandler(this.btnRegister_Click);
             this.txtLastName.Font = new Font("Calibri", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtLastName.Location = new Point(0x1f, 0xff);
+            this.txtLastName.Location = new Point(31, 255);
             this.txtLastName.Name = "txtLastName";
-            this.txtLastName.Size = new Size(0x15f, 0x1a);
+            this.txtLastName.Size = new Size(351, 26);
             this.txtLastName.TabIndex = 5;
             this.lblLastName.AutoSize = true;
             this.lblLastName.BackColor = Color.Transparent;
             this.lblLastName.Font = new Font("Calibri", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.lblLastName.ForeColor = Color.FromArgb(0, 0x2b, 0x5e);
-            this.lblLastName.Location = new Point(0x1f, 0xea);
+            this.lblLastName.ForeColor = Color.FromArgb(0, 43, 94);
+            this.lblLastName.Location = new Point(31, 234);
             this.lblLastName.Name = "lblLastName";
-            this.lblLastName.Size = new Size(0x52, 0x13);
+            this.lblLastName.Size = new Size(82, 19);
             this.lblLastName.TabIndex = 4;
             this.lblLastName.Text = "Last Name:";
             this.txtFirstName.Font = new Font("Calibri", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtFirstName.Location = new Point(0x1f, 190);
+            this.txtFirstName.Location = new Point(31, 190);
             this.txtFirstName.Name = "txtFirstName";
-            this.txtFirstName.Size = new Size(0x15f, 0x1a);
+            this.txtFirstName.Size = new Size(351, 26);
             this.txtFirstName.TabIndex = 3;
             this.txtEmailAddress.Font = new Font("Calibri", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtEmailAddress.Location = new Point(0x1f, 0x7d);
+            this.txtEmailAddress.Location = new Point(31, 125);
             this.txtEmailAddress.Name = "txtEmailAddress";
-            this.txtEmailAddress.Size = new Size(0x15f, 0x1a);
+            this.txtEmailAddress.Size = new Size(351, 26);
             this.txtEmailAddress.TabIndex = 2;
             this.lblFirstName.AutoSize = true;
             this.lblFirstName.BackColor = Color.Transparent;
             this.lblFirstName.Font = new Font("Calibri", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.lblFirstName.ForeColor = Color.FromArgb(0, 0x2b, 0x5e);
-            this.lblFirstName.Location = new Point(0x20, 170);
+            this.lblFirstName.ForeColor = Color.FromArgb(0, 43, 94);
+            this.lblFirstName.Location = new Point(32, 170);
             this.lblFirstName.Name = "lblFirstName";
-            this.lblFirstName.Size = new Size(0x53, 0x13);
+            this.lblFirstName.Size = new Size(83, 19);
             this.lblFirstName.TabIndex = 1;
             this.lblFirstName.Text = "First Name:";
             this.blbEmail.AutoSize = true;
             this.blbEmail.BackColor = Color.Transparent;
             this.blbEmail.Font = new Font("Calibri", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.blbEmail.ForeColor = Color.FromArgb(0, 0x2b, 0x5e);
-            this.blbEmail.Location = new Point(0x20, 0x67);
+            this.blbEmail.ForeColor = Color.FromArgb(0, 43, 94);
+            this.blbEmail.Location = new Point(32, 103);
             this.blbEmail.Name = "blbEmail";
-            this.blbEmail.Size = new Size(0x31, 0x13);
+            this.blbEmail.Size = new Size(49, 19);
             this.blbEmail.TabIndex = 0;
             this.blbEmail.Text = "Email:";
             this.label2.AutoSize = true;
             this.label2.BackColor = Color.Transparent;
             this.label2.Font = new Font("Calibri", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label2.ForeColor = Color.FromArgb(0, 0x2b, 0x5e);
-            this.label2.Location = new Point(0x12a, 0x16e);
+            this.label2.ForeColor = Color.FromArgb(0, 43, 94);
+            this.label2.Location = new Point(298, 366);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0xf9, 0x13);
+            this.label2.Size = new Size(249, 19);
             this.label2.TabIndex = 8;
             this.label2.Text = "Example Software Ltd";
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackgroundImage = Properties.Resources.top;
             this.BackgroundImageLayout = ImageLayout.Stretch;
-            base.ClientSize = new Size(0x273, 0x18b);
+            base.ClientSize = new Size(627, 395);
             base.ControlBox = false;
             base.Controls.Add(this.pnlMain);
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
@@ -417,28 +411,22 @@ namespace DOFWindows.DOFMasterDetailFroms
 
         private bool ValidateEmail(string emailAddress)
         {
-            bool isValid = true;
             Regex regex = new Regex(@"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
-            isValid = regex.IsMatch(emailAddress);
-            return isValid;
+            return regex.IsMatch(emailAddress);
         }
 
         private bool ValidateFirstName(string firstName)
         {
-            bool isValid = true;
             // The whole name must be letters and spaces; the trimmed empty string fails.
             Regex regex = new Regex(@"^(\p{L}|\s){1,}$");
-            isValid = regex.IsMatch(firstName);
-            return isValid;
+            return regex.IsMatch(firstName);
         }
 
         private bool ValidateLastName(string lastName)
         {
-            bool isValid = true;
             // This uses the same rule as the first name check.
             Regex regex = new Regex(@"^(\p{L}|\s){1,}$");
-            isValid = regex.IsMatch(lastName);
-            return isValid;
+            return regex.IsMatch(lastName);
         }
 
         public frmParent ParentContainerForm
