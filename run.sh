@@ -29,7 +29,7 @@ start_databases() {
     for db in DomainsOnFire NortaNor; do
         psql_ -d postgres -c "DROP DATABASE IF EXISTS \"$db\"" -c "CREATE DATABASE \"$db\""
     done
-    psql_ -d DomainsOnFire -f 002_NortaNorDomainsOnFireDomainsOnFi/src/Database/DomainsOnFire.sql
+    psql_ -d DomainsOnFire -f DomainsOnFireCore/src/Database/DomainsOnFire.sql
     psql_ -d DomainsOnFire -f examples/SampleData.sql
     psql_ -d NortaNor -f stubs/NortaNorDatabase/NortaNor.sql
 }
@@ -84,13 +84,13 @@ case "${1:-}" in
         DOF_RUN=$run xvfb-run -a dotnet test DomainsOnFire.slnx --no-build "${@:2}"
         ;;
     start)
-        dotnet build 003_DOFWindows/DOFWindows.csproj
+        dotnet build DOFWindows/DOFWindows.csproj
         dotnet build stubs/StandInServer/StandInServer.csproj
         start_standin
         if [ -n "${DISPLAY:-}" ]; then
-            mono 003_DOFWindows/bin/Debug/net48/DOFWindows.exe
+            mono DOFWindows/bin/Debug/net48/DOFWindows.exe
         else
-            xvfb-run -a mono 003_DOFWindows/bin/Debug/net48/DOFWindows.exe
+            xvfb-run -a mono DOFWindows/bin/Debug/net48/DOFWindows.exe
         fi
         ;;
     example)
