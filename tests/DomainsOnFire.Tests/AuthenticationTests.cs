@@ -21,7 +21,7 @@ public class AuthenticationTests : Host
     [Fact]
     public void AuthenticateUserFillsTheUserFromTheReply()
     {
-        string password, email = NewAccount(Unique("a1"), out password);
+        string password, email = NewAccount(Unique("signin"), out password);
 
         AuthenticatedUser user = SignIn(email, password, "");
 
@@ -48,7 +48,7 @@ public class AuthenticationTests : Host
     [Fact]
     public void RegisterUserMailsAPasswordThatSignsIn()
     {
-        string email = Unique("a2");
+        string email = Unique("register");
 
         data.RegisterUser(72, email, "Bob", "Ray");
 
@@ -60,7 +60,7 @@ public class AuthenticationTests : Host
     [Fact]
     public void PasswordReminderMailsThePassword()
     {
-        string password, email = NewAccount(Unique("a3"), out password);
+        string password, email = NewAccount(Unique("reminder"), out password);
 
         data.PasswordReminder(72, email);
 
@@ -72,7 +72,7 @@ public class AuthenticationTests : Host
     [Fact]
     public void UpdateUserProfileChangesEmailAndPassword()
     {
-        string password, email = NewAccount(Unique("a4"), out password), newEmail = Unique("a4new");
+        string password, email = NewAccount(Unique("update"), out password), newEmail = Unique("updated");
         int id = SignIn(email, password, "").UserProfileID;
 
         data.UpdateUserProfile(id, newEmail, "new password");
@@ -85,7 +85,7 @@ public class AuthenticationTests : Host
     [Fact]
     public void LogoutEndsTheGuidsSignIn()
     {
-        string password, email = NewAccount(Unique("a5"), out password);
+        string password, email = NewAccount(Unique("logout"), out password);
         AuthenticatedUser user = SignIn(email, password, "");
 
         data.Logout(72, user.UserProfileID);
@@ -112,7 +112,7 @@ public class AuthenticationTests : Host
     [Fact]
     public void SendEmailToWebmasterAndToUserMailThem()
     {
-        string password, email = NewAccount(Unique("a7"), out password);
+        string password, email = NewAccount(Unique("mail"), out password);
         string subject = "Question " + Guid.NewGuid();
 
         data.SendEmailToWebmaster(72, subject, "How do I search?");
@@ -125,7 +125,7 @@ public class AuthenticationTests : Host
     [Fact]
     public void UserProfileManagerFindsTheUserOfTheGuidCookie()
     {
-        string password, email = NewAccount(Unique("d13"), out password);
+        string password, email = NewAccount(Unique("cookie"), out password);
         AuthenticatedUser user = SignIn(email, password, "");
         UserProfileManager manager = new UserProfileManager();
         manager.Synchronize(user.UserProfileID, user.EmailAddress, user.FirstName, user.LastName);

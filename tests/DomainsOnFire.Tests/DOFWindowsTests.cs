@@ -113,7 +113,7 @@ public class DOFWindowsTests : Host
     [Fact]
     public void RegistrationRegistersOnceThroughTheExecutor()
     {
-        string email = Unique("w2"), message = null;
+        string email = Unique("executor"), message = null;
         using (frmParent parent = new frmParent())
         using (frmRegistration form = new frmRegistration(parent))
         {
@@ -144,7 +144,7 @@ public class DOFWindowsTests : Host
             email.Text = "not an address";
             Assert.Equal(new[] { "Invalid email address" }, Click(register));
             Assert.True(Field<Label>(form, "lblEmailError").Visible);
-            email.Text = " " + Unique("w2form") + " ";
+            email.Text = " " + Unique("form") + " ";
             Assert.Equal(new[] { "Invalid first name" }, Click(register));
             Assert.False(Field<Label>(form, "lblEmailError").Visible);
             Assert.True(Field<Label>(form, "lblFirstNameError").Visible);
